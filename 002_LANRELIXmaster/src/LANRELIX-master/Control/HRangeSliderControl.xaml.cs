@@ -51,7 +51,7 @@ namespace LANRELIX.Control
         /// 刻度值
         /// </summary>
         public static readonly DependencyProperty TicksProperty =
-            DependencyProperty.Register("Tick", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(null));
+            DependencyProperty.Register("TickValues", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(null));
 
         /// <summary>
         /// 当前滑块值域
