@@ -26,13 +26,13 @@ namespace Rhino.DocObjects
 
     public class Layer
     {
-        public Color Color { get; set; }
+        public Color Color { get; }
     }
 
     public class RhinoObject
     {
         public GeometryBase Geometry { get; }
-        public ObjectAttributes Attributes { get; set; }
+        public ObjectAttributes Attributes { get; }
     }
 
     public class InstanceObject : RhinoObject

@@ -33,9 +33,9 @@ namespace Rhino.Geometry
 
         public static Plane WorldXY => throw new NotImplementedException();
 
-        public Point3d Origin { get; set; }
-        public Vector3d XAxis { get; set; }
-        public Vector3d ZAxis { get; set; }
+        public Point3d Origin { get; }
+        public Vector3d XAxis { get; }
+        public Vector3d ZAxis { get; }
 
         public bool Flip() => throw new NotImplementedException();
     }
@@ -84,7 +84,7 @@ namespace Rhino.Geometry
 
     public class InstanceDefinitionGeometry
     {
-        public string Description { get; set; }
+        public string Description { get; }
 
         public Guid[] GetObjectIds() => throw new NotImplementedException();
     }

@@ -25,14 +25,14 @@ namespace Rhino.Input.Custom
     {
         public OptionDouble(double initialValue) { }
 
-        public double CurrentValue { get; set; }
+        public double CurrentValue { get; }
     }
 
     public class OptionToggle
     {
         public OptionToggle(bool initialValue, string offValue, string onValue) { }
 
-        public bool CurrentValue { get; set; }
+        public bool CurrentValue { get; }
     }
 
     public abstract class GetBaseClass

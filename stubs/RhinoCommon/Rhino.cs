@@ -19,6 +19,6 @@ namespace Rhino
         public ObjectTable Objects { get; }
         public LayerTable Layers { get; }
         public InstanceDefinitionTable InstanceDefinitions { get; }
-        public double ModelAbsoluteTolerance { get; set; }
+        public double ModelAbsoluteTolerance { get; }
     }
 }
