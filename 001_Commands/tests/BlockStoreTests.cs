@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using LiteDB;
 using Xunit;
 using XBlock.Data;
 using ZenveLia.DataSource;
