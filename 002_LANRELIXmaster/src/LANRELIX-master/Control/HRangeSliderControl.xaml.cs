@@ -221,8 +221,8 @@ namespace LANRELIX.Control
 
             UpperSlider.Value = UpperValue;
             LowerSlider.Value = LowerValue;
-            RightWidth = Width * ((MaxValue - UpperSlider.Value) * 1.0) / MaxValue;
-            LeftWidth = Width * (LowerSlider.Value * 1.0) / MaxValue;
+            RightWidth = Width * ((MaxValue - UpperSlider.Value) * 1.0) / (MaxValue - MinValue);
+            LeftWidth = Width * ((LowerSlider.Value - MinValue) * 1.0) / (MaxValue - MinValue);
 
             Range = UpperValue - LowerValue;
         }
@@ -230,13 +230,13 @@ namespace LANRELIX.Control
         private void UpperSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             LowerSlider.Value = Math.Min(UpperSlider.Value, LowerSlider.Value);
-            RightWidth = UpperSlider.ActualWidth * ((MaxValue - UpperSlider.Value) * 1.0) / MaxValue;
+            RightWidth = UpperSlider.ActualWidth * ((MaxValue - UpperSlider.Value) * 1.0) / (MaxValue - MinValue);
 
             double newRange = UpperSlider.Value - LowerSlider.Value;
             if (Range != newRange)
             {
-                RangeValueChange?.Invoke(this, new RoutedEventArgs());
                 Range = newRange;
+                RangeValueChange?.Invoke(this, new RoutedEventArgs());
             }
 
         }
@@ -244,13 +244,13 @@ namespace LANRELIX.Control
         private void LowerSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             UpperSlider.Value = Math.Max(UpperSlider.Value, LowerSlider.Value);
-            LeftWidth = LowerSlider.ActualWidth * (LowerSlider.Value * 1.0) / MaxValue;
+            LeftWidth = LowerSlider.ActualWidth * ((LowerSlider.Value - MinValue) * 1.0) / (MaxValue - MinValue);
 
             double newRange = UpperSlider.Value - LowerSlider.Value;
             if (Range != newRange)
             {
-                RangeValueChange?.Invoke(this, new RoutedEventArgs());
                 Range = newRange;
+                RangeValueChange?.Invoke(this, new RoutedEventArgs());
             }
 
         }

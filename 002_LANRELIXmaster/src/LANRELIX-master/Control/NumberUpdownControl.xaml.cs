@@ -113,11 +113,15 @@ namespace LANRELIX.Control
         {
             try
             {
-                var input = Convert.ToInt32(e.Text);
+                //输入的字符放进文本框当前的文字里（替换选中部分），解析整个数字
+                var box = (TextBox)sender;
+                var input = Convert.ToInt32(box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.Text));
                 if (input != Value)
                 {
                     Value = input;
+                    ValueChanged?.Invoke(this, EventArgs.Empty);
                 }
+                box.CaretIndex = box.Text.Length;
             }
             catch (Exception)
             {

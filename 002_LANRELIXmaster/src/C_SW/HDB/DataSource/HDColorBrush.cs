@@ -50,7 +50,7 @@ namespace LANRELIX.DataSource
                 var newStop = new GradientStop(Brush.GradientStops[i].Color, 1 - Brush.GradientStops[i].Offset);
                 _Collection.Add(newStop);
             }
-            this.Brush = new LinearGradientBrush(_Collection, 0);
+            this.Brush = new LinearGradientBrush(_Collection, Brush.StartPoint, Brush.EndPoint);
         }
 
         /// <summary>
@@ -104,7 +104,9 @@ namespace LANRELIX.DataSource
                     return System.Drawing.Color.FromArgb(A, R, G, B);
                 }
             }
-            return System.Drawing.Color.Red;
+            //比例落在首个色标之前或末个色标之后：取最近一端的颜色
+            var edge = ratio < gs.First().Offset ? gs.First().Color : gs.Last().Color;
+            return System.Drawing.Color.FromArgb(edge.A, edge.R, edge.G, edge.B);
         }
 
         /// <summary>
@@ -132,7 +134,7 @@ namespace LANRELIX.DataSource
                 double os = initialStop[i].Offset;
                 if (os > l && os < r)
                 {
-                    subGradientstop.Add(initialStop[i]);
+                    subGradientstop.Add(new GradientStop(initialStop[i].Color, (os - l) / (r - l)));
                 }
             }
             GradientStop gsOBJ = new GradientStop(ColorAt(left, false).ToMediaColor(), 0);
@@ -143,7 +145,7 @@ namespace LANRELIX.DataSource
                 _SubGradientStop.Add(subGradientstop[i]);
             }
             _SubGradientStop.Add(gsOBJ1);
-            LinearGradientBrush gb = new LinearGradientBrush(_SubGradientStop);
+            LinearGradientBrush gb = new LinearGradientBrush(_SubGradientStop, Brush.StartPoint, Brush.EndPoint);
             return gb;
         }
 
