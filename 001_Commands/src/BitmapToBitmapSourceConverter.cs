@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Interop;
@@ -38,11 +39,26 @@ namespace XBlock.Converter
         /// <returns></returns>
         public static BitmapSource BitmapToBitmapSource(System.Drawing.Bitmap source)
         {
-            return Imaging.CreateBitmapSourceFromHBitmap(
-                source.GetHbitmap(),
-                IntPtr.Zero,
-                Int32Rect.Empty,
-                BitmapSizeOptions.FromEmptyOptions());
+            //GetHbitmap 生成的 GDI 位图句柄用完即删
+            var hBitmap = source.GetHbitmap();
+            try
+            {
+                return Imaging.CreateBitmapSourceFromHBitmap(
+                    hBitmap,
+                    IntPtr.Zero,
+                    Int32Rect.Empty,
+                    BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
         }
+
+        /// <summary>
+        /// 删除 GDI 对象，释放其句柄
+        /// </summary>
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
     }
 }
