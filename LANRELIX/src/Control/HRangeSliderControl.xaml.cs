@@ -10,7 +10,7 @@ namespace LANRELIX.Control
     /// </summary>
     public partial class HRangeSliderControl : UserControl
     {
-        #region DependeciesProperty
+        #region DependencyProperty
         /// <summary>
         ///  左滑块上限值
         /// </summary>
@@ -50,7 +50,7 @@ namespace LANRELIX.Control
         /// <summary>
         /// 刻度值
         /// </summary>
-        public static readonly DependencyProperty TicksProperty =
+        public static readonly DependencyProperty TickValuesProperty =
             DependencyProperty.Register("TickValues", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(null));
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace LANRELIX.Control
         /// <summary>
         /// 左侧轨道长度
         /// </summary>
-        public static readonly DependencyProperty LeftWdithProperty =
+        public static readonly DependencyProperty LeftWidthProperty =
             DependencyProperty.Register("LeftWidth", typeof(double), typeof(HRangeSliderControl), new UIPropertyMetadata(5d));
 
         /// <summary>
@@ -148,8 +148,8 @@ namespace LANRELIX.Control
         /// </summary>
         public DoubleCollection TickValues
         {
-            get { return (DoubleCollection)GetValue(TicksProperty); }
-            set { SetValue(TicksProperty, value); }
+            get { return (DoubleCollection)GetValue(TickValuesProperty); }
+            set { SetValue(TickValuesProperty, value); }
         }
 
         /// <summary>
@@ -165,8 +165,8 @@ namespace LANRELIX.Control
         /// </summary>
         public double LeftWidth
         {
-            get { return (double)GetValue(LeftWdithProperty); }
-            protected set { SetValue(LeftWdithProperty, value); }
+            get { return (double)GetValue(LeftWidthProperty); }
+            protected set { SetValue(LeftWidthProperty, value); }
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace LANRELIX.DataSource {
 					HDLinearGradientBrush GreenRed = HDLinearGradientBrush.GreenRedGradientBrush;
 					HDLinearGradientBrush Green = HDLinearGradientBrush.GreenGradientBrush;
 					HDLinearGradientBrush Terrain = HDLinearGradientBrush.TerrainGradientBrush;
-					HDLinearGradientBrush Complex = HDLinearGradientBrush.GomplexGradientBrush;
+					HDLinearGradientBrush Complex = HDLinearGradientBrush.ComplexGradientBrush;
 					HDLinearGradientBrush WikiSchwarzwald = HDLinearGradientBrush.WikiSchwarzwaldGradientBrush;
 
 					dataSource.Add(GrayScale);

@@ -137,14 +137,14 @@ namespace LANRELIX.DataSource
                     subGradientstop.Add(new GradientStop(initialStop[i].Color, (os - l) / (r - l)));
                 }
             }
-            GradientStop gsOBJ = new GradientStop(ColorAt(left, false).ToMediaColor(), 0);
-            GradientStop gsOBJ1 = new GradientStop(ColorAt(right, false).ToMediaColor(), 1);
-            var _SubGradientStop = new GradientStopCollection() { gsOBJ };
+            GradientStop startStop = new GradientStop(ColorAt(left, false).ToMediaColor(), 0);
+            GradientStop endStop = new GradientStop(ColorAt(right, false).ToMediaColor(), 1);
+            var _SubGradientStop = new GradientStopCollection() { startStop };
             for (int i = 0; i < subGradientstop.Count; i++)
             {
                 _SubGradientStop.Add(subGradientstop[i]);
             }
-            _SubGradientStop.Add(gsOBJ1);
+            _SubGradientStop.Add(endStop);
             LinearGradientBrush gb = new LinearGradientBrush(_SubGradientStop, Brush.StartPoint, Brush.EndPoint);
             return gb;
         }
@@ -417,7 +417,7 @@ namespace LANRELIX.DataSource
         /// <summary>
         /// 复杂色
         /// </summary>
-        public static HDLinearGradientBrush GomplexGradientBrush
+        public static HDLinearGradientBrush ComplexGradientBrush
         {
             get
             {
@@ -736,7 +736,7 @@ namespace LANRELIX.DataSource
         /// <summary>
         /// 垂直复杂色
         /// </summary>
-        public static HDLinearGradientBrush VGomplexGradientBrush
+        public static HDLinearGradientBrush VComplexGradientBrush
         {
             get
             {
