@@ -53,7 +53,7 @@ namespace XBlock.Commands
                 try
                 {
                     //从树堆模型库的文件中读取数据
-                    Rhino.FileIO.File3dm v = Rhino.FileIO.File3dm.Read(XBlockPlugin.Instance.TreeLibFilePath);
+                    Rhino.FileIO.File3dm file = Rhino.FileIO.File3dm.Read(XBlockPlugin.Instance.TreeLibFilePath);
                     //获取块内所有几何信息
                     var objs = idef.GetObjects();
                     var geos = new List<GeometryBase>();
@@ -64,7 +64,7 @@ namespace XBlock.Commands
                         atts.Add(objs[i].Attributes);
                     }
                     //向文件中添加块
-                    v.AllInstanceDefinitions.Add(idef.Name, idef.Description, new Point3d(0, 0, 0), geos, atts);
+                    file.AllInstanceDefinitions.Add(idef.Name, idef.Description, new Point3d(0, 0, 0), geos, atts);
 
                     //更新块选择区域
                     ZenveLia.DataSource.BlockItemDataSource.Instance.Add(new Data.BlockItem {
@@ -74,7 +74,7 @@ namespace XBlock.Commands
                         IsDefault = false,
                     }
                     );
-                    v.Write(XBlockPlugin.Instance.TreeLibFilePath, 6);
+                    file.Write(XBlockPlugin.Instance.TreeLibFilePath, 6);
                     RhinoApp.WriteLine(string.Format(XBlockLanguage.AddBlockSuccess, idef.Name));
                 }
                 catch (Exception e)

@@ -68,9 +68,9 @@ namespace XBlock.Commands
                 var go_pt = new GetPoint();
                 go_pt.AcceptEnterWhenDone(true);
                 go_pt.AcceptNothing(true);
-                OptionDouble optDoulbe = new OptionDouble(Interval);
+                OptionDouble optDouble = new OptionDouble(Interval);
                 OptionToggle optToggle = new OptionToggle(IsAlignToCPlane, XBlockLanguage.False, XBlockLanguage.True);
-                go_pt.AddOptionDouble(XBlockLanguage.Interval, ref optDoulbe);
+                go_pt.AddOptionDouble(XBlockLanguage.Interval, ref optDouble);
                 go_pt.AddOptionToggle(XBlockLanguage.AlignToCPlane, ref optToggle);
 
                 var Crvs = new List<Curve>();
@@ -117,7 +117,7 @@ namespace XBlock.Commands
                     {
                         if (go_pt.OptionIndex() == 1)
                         {
-                            Interval = Math.Abs(optDoulbe.CurrentValue);
+                            Interval = Math.Abs(optDouble.CurrentValue);
                         }
                         if(go_pt.OptionIndex() == 2)
                         {

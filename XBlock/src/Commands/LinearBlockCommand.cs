@@ -74,7 +74,7 @@ namespace XBlock.Commands
                     }
                     var t_poly_pts = new List<Point3d>(poly_pts);
                     t_poly_pts.Add(e.CurrentPoint);
-                    //移除多かぶり
+                    //移除重复的点
                     if (!e.CurrentPoint.Equals(poly_pts[0]))
                     {
                         t_poly_pts = t_poly_pts.Distinct().ToList();
@@ -110,8 +110,8 @@ namespace XBlock.Commands
                         //not align cplane
                         if (!IsAlignToCPlane)
                         {
-                            var zd = Vector3d.CrossProduct(plane.XAxis, Vector3d.ZAxis);
-                            plane = new Plane(plane.Origin, plane.XAxis, zd);
+                            var yd = Vector3d.CrossProduct(plane.XAxis, Vector3d.ZAxis);
+                            plane = new Plane(plane.Origin, plane.XAxis, yd);
                             if (Vector3d.VectorAngle(plane.ZAxis, Vector3d.ZAxis) > Math.PI / 2.0)
                             {
                                 plane.Flip();
@@ -195,8 +195,8 @@ namespace XBlock.Commands
                         //not align cplane
                         if (!IsAlignToCPlane)
                         {
-                            var zd = Vector3d.CrossProduct(plane.XAxis, Vector3d.ZAxis);
-                            plane = new Plane(plane.Origin, plane.XAxis, zd);
+                            var yd = Vector3d.CrossProduct(plane.XAxis, Vector3d.ZAxis);
+                            plane = new Plane(plane.Origin, plane.XAxis, yd);
                             if (Vector3d.VectorAngle(plane.ZAxis, Vector3d.ZAxis) > Math.PI / 2.0)
                             {
                                 plane.Flip();

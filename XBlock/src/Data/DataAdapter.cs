@@ -18,8 +18,8 @@ namespace XBlock.Data
             set
             {
                 this.dbPath = value;
-                ConnectionString m_conn = new ConnectionString(this.dbPath) { Filename = value, Connection = ConnectionType.Shared };
-                db = new LiteDatabase(m_conn);
+                ConnectionString connection = new ConnectionString(this.dbPath) { Filename = value, Connection = ConnectionType.Shared };
+                db = new LiteDatabase(connection);
             }
         }
         private string dbPath = "";
