@@ -221,8 +221,8 @@ namespace LANRELIX.Control
 
             UpperSlider.Value = UpperValue;
             LowerSlider.Value = LowerValue;
-            RightWidth = Width * ((MaxValue - UpperSlider.Value) * 1.0) / (MaxValue - MinValue);
-            LeftWidth = Width * ((LowerSlider.Value - MinValue) * 1.0) / (MaxValue - MinValue);
+            RightWidth = Width * (MaxValue - UpperSlider.Value) / (MaxValue - MinValue);
+            LeftWidth = Width * (LowerSlider.Value - MinValue) / (MaxValue - MinValue);
 
             Range = UpperValue - LowerValue;
         }
@@ -230,7 +230,7 @@ namespace LANRELIX.Control
         private void UpperSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             LowerSlider.Value = Math.Min(UpperSlider.Value, LowerSlider.Value);
-            RightWidth = UpperSlider.ActualWidth * ((MaxValue - UpperSlider.Value) * 1.0) / (MaxValue - MinValue);
+            RightWidth = UpperSlider.ActualWidth * (MaxValue - UpperSlider.Value) / (MaxValue - MinValue);
 
             double newRange = UpperSlider.Value - LowerSlider.Value;
             if (Range != newRange)
@@ -244,7 +244,7 @@ namespace LANRELIX.Control
         private void LowerSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             UpperSlider.Value = Math.Max(UpperSlider.Value, LowerSlider.Value);
-            LeftWidth = LowerSlider.ActualWidth * ((LowerSlider.Value - MinValue) * 1.0) / (MaxValue - MinValue);
+            LeftWidth = LowerSlider.ActualWidth * (LowerSlider.Value - MinValue) / (MaxValue - MinValue);
 
             double newRange = UpperSlider.Value - LowerSlider.Value;
             if (Range != newRange)

@@ -1,4 +1,3 @@
-using LANRELIX.DataSource;
 using System.Collections.Generic;
 
 namespace LANRELIX.DataSource {
@@ -8,24 +7,15 @@ namespace LANRELIX.DataSource {
 		public static List<HDLinearGradientBrush> DataSource {
 			get {
 				if (dataSource.Count == 0) {
-					HDLinearGradientBrush GrayScale = HDLinearGradientBrush.GrayScaleGradientBrush;
-					HDLinearGradientBrush DEM = HDLinearGradientBrush.DEMGradientBrush;
-					HDLinearGradientBrush Red = HDLinearGradientBrush.RedGradientBrush;
-					HDLinearGradientBrush GreenRed = HDLinearGradientBrush.GreenRedGradientBrush;
-					HDLinearGradientBrush Green = HDLinearGradientBrush.GreenGradientBrush;
-					HDLinearGradientBrush Terrain = HDLinearGradientBrush.TerrainGradientBrush;
-					HDLinearGradientBrush Complex = HDLinearGradientBrush.ComplexGradientBrush;
-					HDLinearGradientBrush WikiSchwarzwald = HDLinearGradientBrush.WikiSchwarzwaldGradientBrush;
+					dataSource.Add(HDLinearGradientBrush.GrayScaleGradientBrush);
+					dataSource.Add(HDLinearGradientBrush.DEMGradientBrush);
+					dataSource.Add(HDLinearGradientBrush.RedGradientBrush);
+					dataSource.Add(HDLinearGradientBrush.TerrainGradientBrush);
+					dataSource.Add(HDLinearGradientBrush.GreenGradientBrush);
+					dataSource.Add(HDLinearGradientBrush.GreenRedGradientBrush);
 
-					dataSource.Add(GrayScale);
-					dataSource.Add(DEM);
-					dataSource.Add(Red);
-					dataSource.Add(Terrain);
-					dataSource.Add(Green);
-					dataSource.Add(GreenRed);
-
-					dataSource.Add(WikiSchwarzwald);
-					dataSource.Add(Complex);
+					dataSource.Add(HDLinearGradientBrush.WikiSchwarzwaldGradientBrush);
+					dataSource.Add(HDLinearGradientBrush.ComplexGradientBrush);
 					
 					return dataSource;
 				} else {

@@ -82,7 +82,7 @@ namespace LANRELIX.DataSource
             }
 
             //计算比例
-            var ratio = (Value - this.MinValue) * 1.0 / (this.MaxValue - this.MinValue);
+            var ratio = (Value - this.MinValue) / (this.MaxValue - this.MinValue);
 
             for (int i = 0; i < gs.Count - 1; i++)
             {
