@@ -6,8 +6,6 @@ namespace Rhino.Geometry
 {
     public struct Point3d
     {
-        public Point3d(double x, double y, double z) { }
-
         public static Point3d Origin => throw new NotImplementedException();
 
         public static Vector3d operator -(Point3d point1, Point3d point2) => throw new NotImplementedException();

@@ -64,7 +64,7 @@ namespace XBlock.Commands
                         atts.Add(objs[i].Attributes);
                     }
                     //向文件中添加块
-                    file.AllInstanceDefinitions.Add(idef.Name, idef.Description, new Point3d(0, 0, 0), geos, atts);
+                    file.AllInstanceDefinitions.Add(idef.Name, idef.Description, Point3d.Origin, geos, atts);
 
                     //更新块选择区域
                     ZenveLia.DataSource.BlockItemDataSource.Instance.Add(new Data.BlockItem {

@@ -37,7 +37,7 @@ namespace XBlock.Commands
         List<Point3d> DivideCrvByLength(Curve Crv, double Length)
         {
             Crv.Domain = new Interval(0.0, 1.0);
-            var pts = Crv.DivideByLength(Interval, false);
+            var pts = Crv.DivideByLength(Length, false);
             List<double> prms = new List<double>();
             if (pts != null)
                 prms = pts.ToList();

@@ -1,7 +1,6 @@
 using LiteDB;
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace XBlock.Data
 {
